@@ -10,6 +10,8 @@ namespace BulkPhoneNumbersUpdater
 {
     public static class Common
     {
+        public const string Title = "Alridor Numbering Application";
+
         private static Dictionary<string, string> _oldToNewMapping;
 
         private static Dictionary<string, string> _newToOldMapping;

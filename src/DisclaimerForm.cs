@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BulkPhoneNumbersUpdater
+{
+    public class DisclaimerForm : Form
+    {
+    }
+}
