@@ -27,6 +27,13 @@ namespace BulkPhoneNumbersUpdater
         public WelcomeForm()
         {
             InitializeComponent();
+            if (!Common.IsEnglish)
+            {
+                label1.Text = "مرحباً بكم فى Alridor Numbering Application";
+                btnUsingModems.Text = "استخدام المودم";
+                btnImportFromFile.Text = "تحميل من ملف";
+                btnHelp.Text = "التعليمات";
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BulkPhoneNumbersUpdater.Properties;
@@ -9,12 +10,17 @@ namespace BulkPhoneNumbersUpdater.Tests
 {
     public class ScreenTests : ProgramTest
     {
-        /// <summary>Runs Program.Main until the welcome screen shows, and gives the UI culture it runs in.</summary>
+        /// <summary>
+        /// Runs Program.Main, as a new process would, until the welcome screen shows; gives the UI
+        /// culture it runs in, the welcome's first button and, after it, the connect button's text.
+        /// </summary>
         private static string StartProgram()
         {
-            string culture = null;
+            string shown = null;
             // Closing the welcome screen then ends Main without the exit prompt.
             Common.IsApplicationRestarted = true;
+            Common.ConnectForm = null;
+            typeof(Common).GetField("_isEnglish", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
@@ -22,7 +28,9 @@ namespace BulkPhoneNumbersUpdater.Tests
                     if (Common.WelcomeForm != null && Common.WelcomeForm.Visible)
                     {
                         timer.Stop();
-                        culture = Thread.CurrentThread.CurrentUICulture.Name;
+                        shown = Thread.CurrentThread.CurrentUICulture.Name + ": " + Field<Button>(Common.WelcomeForm, "btnUsingModems").Text;
+                        Click(Common.WelcomeForm, "btnUsingModems_Click");
+                        shown += ", " + Field<Button>(Common.ConnectForm, "btnConnect").Text;
                         Common.WelcomeForm.Close();
                     }
                 };
@@ -30,8 +38,9 @@ namespace BulkPhoneNumbersUpdater.Tests
                 typeof(Common).Assembly.EntryPoint.Invoke(null, null);
             }
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+            typeof(Common).GetField("_isEnglish", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Common.IsApplicationRestarted = false;
-            return culture;
+            return shown;
         }
 
         [Fact]
@@ -39,7 +48,7 @@ namespace BulkPhoneNumbersUpdater.Tests
         {
             Settings.Default.Language = "En";
 
-            Assert.Equal("en-US", StartProgram());
+            Assert.Equal("en-US: Using modems, Connect", StartProgram());
         }
 
         [Fact]
@@ -57,7 +66,7 @@ namespace BulkPhoneNumbersUpdater.Tests
                 Settings.Default.Reload();
                 Assert.Equal("Ar", Settings.Default.Language);
 
-                Assert.Equal("ar-EG", StartProgram());
+                Assert.Equal("ar-EG: استخدام المودم, اتصال", StartProgram());
             }
             finally
             {
