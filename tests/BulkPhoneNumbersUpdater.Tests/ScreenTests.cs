@@ -20,7 +20,9 @@ namespace BulkPhoneNumbersUpdater.Tests
             // Closing the welcome screen then ends Main without the exit prompt.
             Common.IsApplicationRestarted = true;
             Common.ConnectForm = null;
-            typeof(Common).GetField("_isEnglish", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // Common fixes the language on first use; a new process fixes it anew.
+            var isEnglish = typeof(Common).GetField("_isEnglish", BindingFlags.NonPublic | BindingFlags.Static);
+            isEnglish.SetValue(null, null);
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
@@ -38,7 +40,7 @@ namespace BulkPhoneNumbersUpdater.Tests
                 typeof(Common).Assembly.EntryPoint.Invoke(null, null);
             }
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            typeof(Common).GetField("_isEnglish", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            isEnglish.SetValue(null, null);
             Common.IsApplicationRestarted = false;
             return shown;
         }
