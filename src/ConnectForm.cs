@@ -209,10 +209,10 @@ namespace BulkPhoneNumbersUpdater
                 // Set the Cursor to the Hourglass (until you return from this subroutine)
                 Cursor.Current = Cursors.WaitCursor;
 
-                // The communication object is shared through Common and built only once. A second
-                // click, or a return to this form, reuses the existing port, baud rate and
-                // handlers, so the event handlers are never attached twice.
-                if (Common.gsmComMain == null)
+                // The communication object is shared through Common. While its port is open, a
+                // second click, or a return to this form, reuses it; otherwise, as after a port
+                // that failed to open, it is built anew for the modem selected now.
+                if (Common.gsmComMain == null || !Common.gsmComMain.IsOpen())
                 {
                     // 1) Instantiate the communication class
                     _comm = new GsmCommMain(cmCom.SelectedValue.ToString(), /*BaudRate*/ 19200,

@@ -149,7 +149,7 @@ namespace BulkPhoneNumbersUpdater.Tests
         }
 
         [Fact]
-        public void APortThatCannotOpenOffersRetryOrCancel()
+        public void APortThatCannotOpenOffersRetryOrCancelThenAnotherModemCanBeChosen()
         {
             var connect = new ConnectForm();
             connect.Show();
@@ -158,10 +158,16 @@ namespace BulkPhoneNumbersUpdater.Tests
             {
                 Click(connect, "btnConnect_Click");
                 Assert.Equal("Unable to open the port.", user.Messages.Single());
+                Assert.Null(Common.ChoiceForm);
+                Assert.True(connect.Visible);
+
+                Modem("COM5", "HUAWEI E173", "OK");
+                Click(connect, "btnRefresh_Click");
+                Click(connect, "btnConnect_Click");
+                Assert.Single(user.Messages);
             }
 
-            Assert.Null(Common.ChoiceForm);
-            Assert.True(connect.Visible);
+            Assert.True(Common.ChoiceForm.Visible);
         }
     }
 }
