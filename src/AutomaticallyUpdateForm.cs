@@ -177,10 +177,13 @@ namespace BulkPhoneNumbersUpdater
                     // every item in the updatable list.
                     chk_SelectAll.Invoke(checkSelectAll, false);
                     toolStripProgressBar1.ProgressBar.Invoke(resetProgressBarValue);
-                    if (Common.IsEnglish)
-                        toolStripStatusLabel1.Text = "Ready";
-                    else
-                        toolStripStatusLabel1.Text = "مستعد";
+                    statusStrip1.Invoke((MethodInvoker)delegate
+                    {
+                        if (Common.IsEnglish)
+                            toolStripStatusLabel1.Text = "Ready";
+                        else
+                            toolStripStatusLabel1.Text = "مستعد";
+                    });
                 }
             }
             catch (Exception ex)
@@ -276,10 +279,13 @@ namespace BulkPhoneNumbersUpdater
                 }
 
                 toolStripProgressBar1.ProgressBar.Invoke(resetProgressBarValue);
-                if (Common.IsEnglish)
-                    toolStripStatusLabel1.Text = "Ready";
-                else
-                    toolStripStatusLabel1.Text = "مستعد";
+                statusStrip1.Invoke((MethodInvoker)delegate
+                {
+                    if (Common.IsEnglish)
+                        toolStripStatusLabel1.Text = "Ready";
+                    else
+                        toolStripStatusLabel1.Text = "مستعد";
+                });
                 if (Common.gsmComMain.IsOpen())
                 {
                     Common.gsmComMain.Close();
@@ -313,10 +319,13 @@ namespace BulkPhoneNumbersUpdater
                 // before the failure stay on the SIM and count is not shown.
                 toolStripProgressBar1.ProgressBar.Invoke(resetProgressBarValue);
                 btnOptions.Invoke(enableOptions, true);
-                if(Common.IsEnglish)
-                    toolStripStatusLabel1.Text = "Ready";
-                else
-                    toolStripStatusLabel1.Text = "مستعد";
+                statusStrip1.Invoke((MethodInvoker)delegate
+                {
+                    if(Common.IsEnglish)
+                        toolStripStatusLabel1.Text = "Ready";
+                    else
+                        toolStripStatusLabel1.Text = "مستعد";
+                });
                 Common.Log("Update Sim Contacts", ex);
 
                 if (Common.IsEnglish)

@@ -325,8 +325,12 @@ namespace BulkPhoneNumbersUpdater
                 }
                 else
                 {
-                    if (Common.IsEnglish) lblStatusbar.Text = "Checking contacts...";
-                    else lblStatusbar.Text = "فحص الأرقام...";
+                    // This runs on the worker thread, so the status text is set through Invoke.
+                    statusStripPhoneBookUpdater.Invoke((MethodInvoker)delegate
+                    {
+                        if (Common.IsEnglish) lblStatusbar.Text = "Checking contacts...";
+                        else lblStatusbar.Text = "فحص الأرقام...";
+                    });
                     prgbarAutomaticUpdate.ProgressBar.Invoke(setProgressBarMaximum, new object[] { entries.Length - 1 });
                     int correctedNumbersCount = 0;
                     foreach (PhonebookEntry entry in entries)
@@ -341,8 +345,11 @@ namespace BulkPhoneNumbersUpdater
                         }
                         this.prgbarAutomaticUpdate.ProgressBar.Invoke(this.incrementProgressBar);
                     }
-                    if (Common.IsEnglish) lblStatusbar.Text = "Ready";
-                    else lblStatusbar.Text = "مستعد";
+                    statusStripPhoneBookUpdater.Invoke((MethodInvoker)delegate
+                    {
+                        if (Common.IsEnglish) lblStatusbar.Text = "Ready";
+                        else lblStatusbar.Text = "مستعد";
+                    });
                     this.prgbarAutomaticUpdate.ProgressBar.Invoke(this.resetProgressBarValue);
                     if (Common.gsmComMain.IsOpen())
                     {

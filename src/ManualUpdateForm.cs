@@ -176,18 +176,25 @@ namespace BulkPhoneNumbersUpdater
                     chk_SelectAll.Invoke(this.enableSelectAll, true);
                 }
 
-                lblTotalContacts.Text = totalCount.ToString();
-                lblTotalConvertContacts.Text = convertableCount.ToString();
+                // This runs on the worker thread, so the labels are set through Invoke as well.
+                lblTotalContacts.Invoke((MethodInvoker)delegate
+                {
+                    lblTotalContacts.Text = totalCount.ToString();
+                    lblTotalConvertContacts.Text = convertableCount.ToString();
+                });
                 grdPhones.Invoke(this.bindGrid, updatableContactsList);
 
-                if (Common.IsEnglish)
+                statusStrip1.Invoke((MethodInvoker)delegate
                 {
-                    toolStripStatusLabel1.Text = "Ready";
-                }
-                else
-                {
-                    toolStripStatusLabel1.Text = "مستعد";
-                }
+                    if (Common.IsEnglish)
+                    {
+                        toolStripStatusLabel1.Text = "Ready";
+                    }
+                    else
+                    {
+                        toolStripStatusLabel1.Text = "مستعد";
+                    }
+                });
 
                 //// resetProgressBarValue
                 toolStripProgressBar1.ProgressBar.Invoke(this.resetProgressBarValue);
@@ -197,14 +204,17 @@ namespace BulkPhoneNumbersUpdater
                 //// resetProgressBarValue
                 toolStripProgressBar1.ProgressBar.Invoke(this.resetProgressBarValue);
 
-                if (Common.IsEnglish)
+                statusStrip1.Invoke((MethodInvoker)delegate
                 {
-                    toolStripStatusLabel1.Text = "Ready";
-                }
-                else
-                {
-                    toolStripStatusLabel1.Text = "مستعد";
-                }
+                    if (Common.IsEnglish)
+                    {
+                        toolStripStatusLabel1.Text = "Ready";
+                    }
+                    else
+                    {
+                        toolStripStatusLabel1.Text = "مستعد";
+                    }
+                });
 
                 Common.Log("Parse Phone Book", ex);
                 if (Common.IsEnglish)
@@ -264,7 +274,7 @@ namespace BulkPhoneNumbersUpdater
                 }
 
                 // Parsing runs on a separate thread. Every control it touches is reached through
-                // the delegates created in Updated and passed to Invoke.
+                // Invoke, mostly with the delegates created in Updated.
                 Thread thread = new Thread(new ThreadStart(this.ParsePhoneBook));
                 thread.Start();
             }

@@ -17,16 +17,21 @@ namespace BulkPhoneNumbersUpdater.Tests
 
         private readonly List<string> _messages = new List<string>();
 
-        /// <summary>Opens the conversion screen, which asks for the file at once, and waits for the load.</summary>
+        /// <summary>
+        /// Opens the conversion screen, which asks for the file at once, and waits for the load,
+        /// whose worker must change the screen's texts on the screen's own thread.
+        /// </summary>
         private ManualUpdateForm Open(string file)
         {
             var form = new ManualUpdateForm(true);
+            var changedOffItsThread = ChangedOffItsThread(form, "lblTotalContacts", "lblTotalConvertContacts", "toolStripStatusLabel1");
             using (var user = new User("OK", file))
             {
                 form.Show();
                 WaitFor(() => user.Messages.Any() || Field<Button>(form, "btnOptions").Enabled);
                 _messages.AddRange(user.Messages);
             }
+            Assert.False(changedOffItsThread());
             return form;
         }
 

@@ -78,18 +78,25 @@ namespace BulkPhoneNumbersUpdater.Tests
             Connect("COM3");
             var form = new AutomaticallyUpdateForm(false);
             Modem("COM3", "HUAWEI", "OK", "1, 01221234567, 129, Ahmed", "2, +201001234567, 145, محمد علي", "3, 0121234567, 129, Old");
+            var changedOffItsThread = ChangedOffItsThread(form, "lblTotalContacts", "toolStripStatusLabel1");
             form.Show();
             var grid = Field<DataGridView>(form, "grdPhones");
-            WaitFor(() => grid.RowCount == 2 && Field<Label>(form, "lblTotalContacts").Text == "3");
+            var status = Field<ToolStripStatusLabel>(form, "toolStripStatusLabel1");
+            WaitFor(() => grid.RowCount == 2 && status.Text == "Ready");
+            Assert.Equal("3", Field<Label>(form, "lblTotalContacts").Text);
             Assert.Equal("2", Field<Label>(form, "lblTotalConvertContacts").Text);
 
             ((Contact)grid.Rows[1].DataBoundItem).IsSelected = true;
             using (var user = new User())
             {
+                // The SIM is read again after the message; that read's last step sets the status.
+                user.OnMessage = message => status.Text = "";
                 Click(form, "btnOk_Click");
-                WaitFor(() => user.Messages.Count == 1 && grid.RowCount == 1);
-                Assert.Equal("1 contact was updated successfully", user.Messages[0]);
+                WaitFor(() => user.Messages.Any() && status.Text == "Ready");
+                Assert.Equal("1 contact was updated successfully", user.Messages.Single());
             }
+            Assert.False(changedOffItsThread());
+            Assert.Equal(1, grid.RowCount);
 
             Assert.Equal(new[] { "1, 01221234567, 129, Ahmed", "2, +20101234567, 145, محمد علي", "3, 0121234567, 129, Old" }, Sim("COM3"));
             Assert.Equal("Ahmed", ((Contact)grid.Rows[0].DataBoundItem).Name);

@@ -63,6 +63,22 @@ namespace BulkPhoneNumbersUpdater.Tests
             return (T)target.GetType().GetField(name, Members).GetValue(target);
         }
 
+        /// <summary>
+        /// Tells afterwards whether any of the screen's named texts was changed from another thread
+        /// than the screen's own, which .NET refuses under a debugger.
+        /// </summary>
+        protected static Func<bool> ChangedOffItsThread(Form form, params string[] texts)
+        {
+            var changedOffItsThread = false;
+            EventHandler record = (sender, e) => changedOffItsThread |= form.InvokeRequired;
+            foreach (var name in texts)
+            {
+                var item = form.GetType().GetField(name, Members).GetValue(form);
+                item.GetType().GetEvent("TextChanged").AddEventHandler(item, record);
+            }
+            return () => changedOffItsThread;
+        }
+
         /// <summary>Lets the screen handle its messages, as the program's loop does, until the condition holds.</summary>
         protected static void WaitFor(Func<bool> condition)
         {
@@ -110,6 +126,9 @@ namespace BulkPhoneNumbersUpdater.Tests
 
         public readonly List<string> Messages = new List<string>();
 
+        /// <summary>Runs on each message box as it is answered, while the program waits on it.</summary>
+        public Action<string> OnMessage = message => { };
+
         public User(string answer = "OK", params string[] files)
         {
             _answer = answer;
@@ -140,6 +159,7 @@ namespace BulkPhoneNumbersUpdater.Tests
             if (isMessageBox)
             {
                 Messages.Add((string)dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog));
+                OnMessage(Messages.Last());
                 button = buttons.FirstOrDefault(b => b.Text == _answer) ?? buttons.First(b => b.Text == "OK");
             }
             else
