@@ -428,7 +428,8 @@ namespace BulkPhoneNumbersUpdater
             var res = this.inputFileDialog.ShowDialog();
             if (res == DialogResult.OK)
             {
-                bool result = false;
+                // Stays true only while every entry is written.
+                bool result = true;
                 Cursor.Current = Cursors.WaitCursor;
                 btnOK.Enabled = false;
                 btnConnect.Enabled = false;
@@ -437,46 +438,59 @@ namespace BulkPhoneNumbersUpdater
                 chkApplyToAllContacts.Enabled = false;
                 btnBackup.Enabled = false;
 
-                var lines = System.IO.File.ReadAllLines(this.inputFileDialog.FileName, Encoding.Default);
-                this.prgbarAutomaticUpdate.ProgressBar.Maximum = lines.Length - 1;
-                if (Common.DeleteAllEntries())
+                try
                 {
-                    if (Common.IsEnglish) lblStatusbar.Text = "Please wait...";
-                    else lblStatusbar.Text = "جارى التحميل...";
-                    for (int i = 1; i < lines.Length; i++)
+                    var lines = System.IO.File.ReadAllLines(this.inputFileDialog.FileName, Encoding.Default);
+                    this.prgbarAutomaticUpdate.ProgressBar.Maximum = Math.Max(lines.Length - 1, 0);
+                    if (Common.DeleteAllEntries())
                     {
-                        string line = lines[i];
-                        var items = line.Split(new char[] { ',', ';', '\t' });
-                        if (items.Length < 2) continue;
-                         items[0] = items[0].Trim();
-                        items[1] = items[1].Trim();
-                        string name;
-                        if (items[0].StartsWith("\""))
+                        if (Common.IsEnglish) lblStatusbar.Text = "Please wait...";
+                        else lblStatusbar.Text = "جارى التحميل...";
+                        for (int i = 1; i < lines.Length; i++)
                         {
-                            name = items[0].Substring(1, items[0].Length - 2);
+                            string line = lines[i];
+                            var items = line.Split(new char[] { ',', ';', '\t' });
+                            if (items.Length < 2) continue;
+                             items[0] = items[0].Trim();
+                            items[1] = items[1].Trim();
+                            string name;
+                            if (items[0].StartsWith("\""))
+                            {
+                                name = items[0].Substring(1, items[0].Length - 2);
+                            }
+                            else
+                            {
+                                name = items[0];
+                            }
+                            if (items[1].StartsWith("\""))
+                            {
+                                items[1] = items[1].Substring(1, items[1].Length - 2);
+                            }
+                            var number = items[1];
+                            var entry = new PhonebookEntry();
+                            entry.Number = number;
+                            entry.Text = name;
+                            entry.Index = i;
+                            entry.Type = 129;
+                            result =  Common.UpdateSimEntry(i, entry, false) && result;
+                            prgbarAutomaticUpdate.ProgressBar.Value += 1;
                         }
-                        else
+                        if (result)
                         {
-                            name = items[0];
+                            if (Common.IsEnglish) System.Windows.Forms.MessageBox.Show("Done successfully", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            else System.Windows.Forms.MessageBox.Show("تم  بنجاح", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
                         }
-                        if (items[1].StartsWith("\""))
-                        {
-                            items[1] = items[1].Substring(1, items[1].Length - 2);
-                        }
-                        var number = items[1];
-                        var entry = new PhonebookEntry();
-                        entry.Number = number;
-                        entry.Text = name;
-                        entry.Index = i;
-                        entry.Type = 129;
-                        result =  Common.UpdateSimEntry(i, entry, false);
-                        prgbarAutomaticUpdate.ProgressBar.Value += 1;
+                        if (Common.IsEnglish) lblStatusbar.Text = "Ready";
+                        else lblStatusbar.Text = "مستعد";
                     }
-                    if (result)
-                    {
-                        if (Common.IsEnglish) System.Windows.Forms.MessageBox.Show("Done successfully", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        else System.Windows.Forms.MessageBox.Show("تم  بنجاح", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
-                    }
+                }
+                catch (Exception ex)
+                {
+                    // A file that can't be read, or a line that can't be parsed, is reported and
+                    // the screen is made usable again below.
+                    Common.Log("Restore", ex);
+                    if (Common.IsEnglish) System.Windows.Forms.MessageBox.Show("Unable to open file, please check if this file is in use.", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else System.Windows.Forms.MessageBox.Show("غير قادر على فتح الملف ، قد يكون هذا الملف قيد الاستخدام.", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
                     if (Common.IsEnglish) lblStatusbar.Text = "Ready";
                     else lblStatusbar.Text = "مستعد";
                 }

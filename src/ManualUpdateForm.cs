@@ -117,8 +117,8 @@ namespace BulkPhoneNumbersUpdater
                 }
 
                 // The maximum is one less than the line count because the header line is not
-                // counted as a contact.
-                toolStripProgressBar1.ProgressBar.Invoke(this.setProgressBarMaximum, lines.Length - 1);
+                // counted as a contact, and 0 for an empty file.
+                toolStripProgressBar1.ProgressBar.Invoke(this.setProgressBarMaximum, Math.Max(lines.Length - 1, 0));
                 for (int i = 1; i < lines.Length; i++)
                 {
                     string currentLine = lines[i];

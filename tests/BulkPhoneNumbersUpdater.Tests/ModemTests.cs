@@ -156,6 +156,25 @@ namespace BulkPhoneNumbersUpdater.Tests
         }
 
         [Fact]
+        public void ALineThatCannotBeReadStopsTheRestoreWithAMessageAndTheScreenUsable()
+        {
+            Connect("COM3");
+            var choice = new ChoiceForm(true);
+            choice.Show();
+            var file = Path.Combine(Folder, "contacts.csv");
+            File.WriteAllLines(file, new[] { "Name,Mobile", "Mona;01001234567", "Ali,\"" });
+            using (var user = new User("OK", file))
+            {
+                Click(choice, "btnRestore_Click");
+                Assert.Equal("Unable to open file, please check if this file is in use.", user.Messages.Single());
+            }
+
+            Assert.Equal(new[] { "1, 01001234567, 129, Mona" }, Sim("COM3"));
+            Assert.True(Field<Button>(choice, "btnOK").Enabled);
+            Assert.Equal("Ready", Field<ToolStripStatusLabel>(choice, "lblStatusbar").Text);
+        }
+
+        [Fact]
         public void APortThatCannotOpenOffersRetryOrCancelThenAnotherModemCanBeChosen()
         {
             var connect = new ConnectForm();
