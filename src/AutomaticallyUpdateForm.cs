@@ -227,15 +227,17 @@ namespace BulkPhoneNumbersUpdater
                 // against the entries now on the card, not the ones read earlier.
                 PhonebookEntry[] phonebookEntries = Common.ReadSimEntries(false);
 
-                // When nothing is read, the message is shown but execution continues; the loop
-                // below then walks a null or empty array.
+                // When nothing is read, the message is shown, Options is made usable again and
+                // the update stops, as ReadPhonebook does.
                 if (phonebookEntries == null || phonebookEntries.Length == 0)
                 {
+                    btnOptions.Invoke(enableOptions, true);
                     if (Common.IsEnglish)
                         MessageBox.Show("No phonebook entries are existing!", "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     else
                         MessageBox.Show("لا يوجد إدخالات بدفتر الهاتف",
                          "Alridor Numbering Application", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading);
+                    return;
                 }
 
                 // Same maximum-minus-one rule as in ReadPhonebook, here driven by the number of

@@ -64,6 +64,7 @@ namespace BulkPhoneNumbersUpdater
         private void EnableOptions()
         {
             btnOptions.Enabled = true;
+            open.Enabled = true;
         }
 
         private void EnableSelectAll(bool value)
@@ -238,8 +239,8 @@ namespace BulkPhoneNumbersUpdater
             }
             finally
             {
-                // Runs on success and on failure, so Options is usable again after every load
-                // attempt. OpenFile disables it before the worker starts.
+                // Runs on success and on failure, so Options and Open are usable again after every
+                // load attempt. OpenFile disables them before the worker starts.
                 btnOptions.Invoke(this.enableOptions);
             }
         }
@@ -262,7 +263,7 @@ namespace BulkPhoneNumbersUpdater
                 // written into the next save.
                 contactsList = new List<Contact>();
                 _additionalHeader = string.Empty;
-                open.Enabled = true;
+                open.Enabled = false;
 
                 if (Common.IsEnglish)
                 {
