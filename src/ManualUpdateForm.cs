@@ -177,12 +177,7 @@ namespace BulkPhoneNumbersUpdater
                     chk_SelectAll.Invoke(this.enableSelectAll, true);
                 }
 
-                // This runs on the worker thread, so the labels are set through Invoke as well.
-                lblTotalContacts.Invoke((MethodInvoker)delegate
-                {
-                    lblTotalContacts.Text = totalCount.ToString();
-                    lblTotalConvertContacts.Text = convertableCount.ToString();
-                });
+                lblTotalContacts.Invoke(this.setTotalValues, totalCount, convertableCount);
                 grdPhones.Invoke(this.bindGrid, updatableContactsList);
 
                 statusStrip1.Invoke((MethodInvoker)delegate

@@ -73,7 +73,7 @@ namespace BulkPhoneNumbersUpdater.Tests
             EventHandler record = (sender, e) => changedOffItsThread |= form.InvokeRequired;
             foreach (var name in texts)
             {
-                var item = form.GetType().GetField(name, Members).GetValue(form);
+                var item = Field<object>(form, name);
                 item.GetType().GetEvent("TextChanged").AddEventHandler(item, record);
             }
             return () => changedOffItsThread;
