@@ -270,13 +270,13 @@ namespace BulkPhoneNumbersUpdater
                 }
 
                 // Parsing runs on a separate thread. Every control it touches is reached through
-                // Invoke, mostly with the delegates created in Updated.
+                // Invoke, mostly with the delegates created in OnFormLoad.
                 Thread thread = new Thread(new ThreadStart(this.ParsePhoneBook));
                 thread.Start();
             }
         }
 
-        private void Updated(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             if (this._oldToNew)
             {
@@ -516,7 +516,7 @@ namespace BulkPhoneNumbersUpdater
             grdPhones.Invalidate();
         }
 
-        private void OnBtnSetting_Click(object sender, EventArgs e)
+        private void OnBtnOptions_Click(object sender, EventArgs e)
         {
             // Returns to the choice form. This form is only hidden, not closed.
             Common.ChoiceForm.Show();
@@ -529,7 +529,7 @@ namespace BulkPhoneNumbersUpdater
             Common.ExitApplication(sender, e);
         }
 
-        private void OnGreenButton2_MouseHover(object sender, EventArgs e)
+        private void OnBtnMin_MouseHover(object sender, EventArgs e)
         {
             if (Common.IsEnglish)
             {
@@ -541,7 +541,7 @@ namespace BulkPhoneNumbersUpdater
             }
         }
 
-        private void OnRedButton_MouseHover(object sender, EventArgs e)
+        private void OnBtnClose_MouseHover(object sender, EventArgs e)
         {
             if (Common.IsEnglish)
             {
@@ -755,7 +755,7 @@ namespace BulkPhoneNumbersUpdater
             this.btnOptions.Name = "btnOptions";
             this.toolTipLanguage.SetToolTip(this.btnOptions, resources.GetString("btnOptions.ToolTip"));
             this.btnOptions.UseVisualStyleBackColor = false;
-            this.btnOptions.Click += new System.EventHandler(this.OnBtnSetting_Click);
+            this.btnOptions.Click += new System.EventHandler(this.OnBtnOptions_Click);
             // 
             // grdPhones
             // 
@@ -807,7 +807,7 @@ namespace BulkPhoneNumbersUpdater
             this.btnClose.TabStop = false;
             this.toolTipLanguage.SetToolTip(this.btnClose, resources.GetString("btnClose.ToolTip"));
             this.btnClose.Click += new System.EventHandler(this.OnBtnClose_Click);
-            this.btnClose.MouseHover += new System.EventHandler(this.OnRedButton_MouseHover);
+            this.btnClose.MouseHover += new System.EventHandler(this.OnBtnClose_MouseHover);
             // 
             // label1
             // 
@@ -864,7 +864,7 @@ namespace BulkPhoneNumbersUpdater
             this.btnMin.TabStop = false;
             this.toolTipLanguage.SetToolTip(this.btnMin, resources.GetString("btnMin.ToolTip"));
             this.btnMin.Click += new System.EventHandler(this.OnBtnMin_Click);
-            this.btnMin.MouseHover += new System.EventHandler(this.OnGreenButton2_MouseHover);
+            this.btnMin.MouseHover += new System.EventHandler(this.OnBtnMin_MouseHover);
             // 
             // lblConversionDescription
             // 
@@ -920,7 +920,7 @@ namespace BulkPhoneNumbersUpdater
             this.Name = "ManualUpdateForm";
             this.toolTipLanguage.SetToolTip(this, resources.GetString("$this.ToolTip"));
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
-            this.Load += new System.EventHandler(this.Updated);
+            this.Load += new System.EventHandler(this.OnFormLoad);
             this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ConnectForm_MouseDown);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ConnectForm_MouseMove);
             this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ConnectForm_MouseUp);

@@ -62,7 +62,7 @@ namespace BulkPhoneNumbersUpdater.Tests
                 Save(form, "1 contact was updated successfully"));
 
             Common.ChoiceForm = new ChoiceForm();
-            Click(form, "OnBtnSetting_Click");
+            Click(form, "OnBtnOptions_Click");
             Assert.True(Common.ChoiceForm.Visible);
         }
 
