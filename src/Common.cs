@@ -405,7 +405,7 @@ namespace BulkPhoneNumbersUpdater
                     if (iCount % 4 == 0)
                     {
                         int iUnicode = int.Parse(strBinary, System.Globalization.NumberStyles.HexNumber);
-                        strUnicode += Convert.ToChar(Convert.ToInt32(Convert.ToString(iUnicode)));
+                        strUnicode += Convert.ToChar(iUnicode);
                         strBinary = "";
                     }
                 }

@@ -68,7 +68,7 @@ namespace BulkPhoneNumbersUpdater
                 // applied.
                 if (ConfigurationManager.AppSettings["UsbModems"] != null)
                 {
-                    string modems = ConfigurationManager.AppSettings["UsbModems"].ToString();
+                    string modems = ConfigurationManager.AppSettings["UsbModems"];
                     // Split keeps empty entries, so a value such as "A;" yields "A" and "". An
                     // empty entry is contained in every name and therefore lets every connected
                     // modem through.

@@ -147,11 +147,9 @@ namespace BulkPhoneNumbersUpdater
 
                     string phoneNumber = parts[1];
 
-                    string newPhoneNumber;
-                    newPhoneNumber = phoneNumber;
                     // The stored original number is kept in PhoneNumber. The converted form goes
                     // to NewPhoneNumber in the direction chosen for this form.
-                    newPhoneNumber = Common.GetModifiedPhoneNumber(phoneNumber, this._oldToNew);
+                    string newPhoneNumber = Common.GetModifiedPhoneNumber(phoneNumber, this._oldToNew);
 
                     contactsList.Add(new Contact(name, phoneNumber, newPhoneNumber, -1));
                     toolStripProgressBar1.ProgressBar.Invoke(this.incrementProgressBar);
