@@ -636,9 +636,9 @@ namespace BulkPhoneNumbersUpdater
         {
             if (this._isMouseDown)
             {
-                int diffWidth = e.X - _location.X;
-                int diffHeight = e.Y - _location.Y;
-                this._formLocation = new System.Drawing.Point(_formLocation.X + diffWidth, _formLocation.Y + diffHeight);
+                int deltaX = e.X - _location.X;
+                int deltaY = e.Y - _location.Y;
+                this._formLocation = new System.Drawing.Point(_formLocation.X + deltaX, _formLocation.Y + deltaY);
                 (sender as Form).Location = _formLocation;
             }
         }

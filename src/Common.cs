@@ -39,10 +39,10 @@ namespace BulkPhoneNumbersUpdater
         /// </summary>
         public static bool OpenComConnection()
         {
-            var isRetyrEnabled = false;
+            var isRetryEnabled = false;
             do
             {
-                isRetyrEnabled = false;
+                isRetryEnabled = false;
                 try
                 {
                     Cursor.Current = Cursors.WaitCursor;
@@ -69,7 +69,7 @@ namespace BulkPhoneNumbersUpdater
                     // The dialog result is compared by its enum name as a string.
                     if (result == "Retry")
                     {
-                        isRetyrEnabled = true;
+                        isRetryEnabled = true;
                     }                    
                     else
                     {
@@ -77,7 +77,7 @@ namespace BulkPhoneNumbersUpdater
                     }
                 }
             }
-            while (isRetyrEnabled);
+            while (isRetryEnabled);
             return true;
         }
 
@@ -231,7 +231,7 @@ namespace BulkPhoneNumbersUpdater
         /// "0122" + "1234567" = "01221234567". A number shorter than 9 characters is left unchanged
         /// and reported as not updatable.
         /// </summary>
-        public static bool CanPhoneNumberUpdated(string phoneNumber, bool _isOldToNewConversion, out string newPhoneNumber)
+        public static bool CanPhoneNumberUpdated(string phoneNumber, bool isOldToNewConversion, out string newPhoneNumber)
         {
             newPhoneNumber = phoneNumber;
 
@@ -246,31 +246,31 @@ namespace BulkPhoneNumbersUpdater
             // A prefix is only looked up by exact match, so the number's length decides which key
             // it can hit. The same digits with one more or one fewer leading character will not
             // match.
-            if (!GetMapping(_isOldToNewConversion).ContainsKey(prefix))
+            if (!GetMapping(isOldToNewConversion).ContainsKey(prefix))
             {
                 return false;
             }
 
             // The out value always holds a usable number. It is the converted number when this
             // returns true, and the input unchanged when it returns false.
-            newPhoneNumber = GetMapping(_isOldToNewConversion)[prefix] + phoneNumber.Substring(prefixLength);
+            newPhoneNumber = GetMapping(isOldToNewConversion)[prefix] + phoneNumber.Substring(prefixLength);
             
             return true;
         }
 
-        public static Dictionary<string, string> GetMapping(bool _isOldToNewConversion)
+        public static Dictionary<string, string> GetMapping(bool isOldToNewConversion)
         {
-            return _isOldToNewConversion ? OldToNewMapping : NewToOldMapping;
+            return isOldToNewConversion ? OldToNewMapping : NewToOldMapping;
         }
 
         /// <summary>
         /// This returns the input unchanged when no prefix mapping applies, so callers cannot tell
         /// "not updatable" from the result alone.
         /// </summary>
-        public static string GetModifiedPhoneNumber(string phoneNumber, bool _isOldToNewConversion)
+        public static string GetModifiedPhoneNumber(string phoneNumber, bool isOldToNewConversion)
         {
             string modifiedPhoneNumber;
-            CanPhoneNumberUpdated(phoneNumber, _isOldToNewConversion, out modifiedPhoneNumber);
+            CanPhoneNumberUpdated(phoneNumber, isOldToNewConversion, out modifiedPhoneNumber);
             return modifiedPhoneNumber;
         }
 
@@ -350,8 +350,8 @@ namespace BulkPhoneNumbersUpdater
         /// </summary>
         public static void Log(string method ,Exception ex)
         {
-            string ValAble = System.Configuration.ConfigurationManager.AppSettings["EnableLog"].ToString();
-            if (ValAble == "1")
+            string enableLog = System.Configuration.ConfigurationManager.AppSettings["EnableLog"].ToString();
+            if (enableLog == "1")
             {
                 try
                 {
@@ -394,19 +394,19 @@ namespace BulkPhoneNumbersUpdater
         {
             foreach (var entry in entries)
             {
-                string strBinary = "";
+                string strHex = "";
                 string strUnicode = "";
                 int iCount = 0;
 
                 foreach (char chr in entry.Text)
                 {
-                    strBinary += chr;
+                    strHex += chr;
                     iCount++;
                     if (iCount % 4 == 0)
                     {
-                        int iUnicode = int.Parse(strBinary, System.Globalization.NumberStyles.HexNumber);
+                        int iUnicode = int.Parse(strHex, System.Globalization.NumberStyles.HexNumber);
                         strUnicode += Convert.ToChar(iUnicode);
-                        strBinary = "";
+                        strHex = "";
                     }
                 }
                 entry.Text = strUnicode;
