@@ -175,7 +175,6 @@ namespace BulkPhoneNumbersUpdater
                     chk_SelectAll.Invoke(this.enableSelectAll, true);
                 }
 
-                lblTotalContacts.Invoke(this.setTotalValues, totalCount, convertableCount);
                 grdPhones.Invoke(this.bindGrid, updatableContactsList);
 
                 statusStrip1.Invoke((MethodInvoker)delegate
